@@ -1,0 +1,44 @@
+using SQLite4Unity3d;
+using Melsatra.Data;
+
+namespace IXNETEC.Models.DB
+{
+	/// <summary>
+	/// Player task progress; amounts are stored as double.
+	/// </summary>
+	[Table("user_task")]
+	public class UserTask : IDataAccessObject
+	{
+		/// <summary>
+		/// Needed by SQLite4Unity3d to create instances when reading rows.
+		/// </summary>
+		public UserTask()
+		{
+		}
+		/// <summary>
+		/// SQLite assigns the id on insert, so leave it unset for new rows.
+		/// </summary>
+		[PrimaryKey,AutoIncrement,Column("user_task_id")]
+		public int UserTaskId { get; set; }
+		[Column("task_id")]
+		public int TaskId { get; set; }
+		[Column("quest_type")]
+		public int QuestType { get; set; }
+		[Column("quest_id")]
+		public int QuestId { get; set; }
+		[Column("task_state")]
+		public int TaskState { get; set; }
+		[Column("total_amount")]
+		public double TotalAmount { get; set; }
+		[Column("type_id_1")]
+		public int TypeId1 { get; set; }
+		[Column("type_id_2")]
+		public int TypeId2 { get; set; }
+		[Column("task_amount")]
+		public double TaskAmount { get; set; }
+		[Column("target_amount")]
+		public double TargetAmount { get; set; }
+		[Column("ref_task_group_id")]
+		public int RefTaskGroupId { get; set; }
+	}
+}
