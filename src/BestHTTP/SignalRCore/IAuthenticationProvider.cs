@@ -6,3 +6,10 @@ namespace BestHTTP.SignalRCore
     /// </summary>
     public delegate void OnAuthenticationFailedDelegate(IAuthenticationProvider provider, string reason);
 }
+
+namespace BestHTTP.SignalRCore
+{
+    public interface IAuthenticationProvider
+    {
+    }
+}

@@ -99,8 +99,8 @@ namespace IXNETEC.Views
             Debug.Log("current time:" + Time.realtimeSinceStartup);
             Debug.Log("last update time:" + _lastUpdateTime);
             // Asks the service for new accepted invites at most once every 300 seconds of real
-            // time; the first open always checks because _lastUpdateTime starts at 0.
-            if (Time.realtimeSinceStartup - _lastUpdateTime > 300f) {
+            // time; the first open always checks, as _lastUpdateTime stays 0 until a check runs.
+            if (_lastUpdateTime == 0f || Time.realtimeSinceStartup - _lastUpdateTime > 300f) {
                 _lastUpdateTime = Time.realtimeSinceStartup;
                 FacebookService.CheckInviteSuccess(() => {
                     UpdateUI();

@@ -26,6 +26,7 @@ namespace Melsatra.SocialService
                 {
                     if (GooglePlayConnection.State == GPConnectionState.STATE_CONNECTED)
                     {
+                        _initCB = cb;
                         ConnectPlayerServiceSuccess(true);
                     }
                     else

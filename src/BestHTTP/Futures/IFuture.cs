@@ -1,0 +1,6 @@
+namespace BestHTTP.Futures
+{
+    public interface IFuture<T>
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace BestHTTP.SignalRCore
+{
+    public enum MessageTypes
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace IXNETEC.Business
+{
+    public class Skill
+    {
+        public string Icon { get; set; }
+    }
+}

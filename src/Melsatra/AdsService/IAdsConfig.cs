@@ -1,0 +1,4 @@
+namespace Melsatra.AdsService {
+	public interface IAdsConfig {
+	}
+}

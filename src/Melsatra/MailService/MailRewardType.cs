@@ -1,0 +1,4 @@
+namespace Melsatra.MailService {
+	public class MailRewardType {
+	}
+}
