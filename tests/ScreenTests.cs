@@ -230,6 +230,17 @@ namespace IXNETEC.Tests
             Assert.Equal(new[] { "ann", FacebookSdk.PlayerName }, top.Select(r => r.Name));
             Assert.Equal(new[] { 1, 2, 3 }, around.Select(r => r.Rank));
             Assert.Equal(2, rank);
+
+            facebook.CheckInviteSuccess(null);
+            Assert.Equal(0, facebook.AcceptedInviteCount);
+            FacebookSdk.FriendsJoined = 4;
+            facebook.CheckInviteSuccess(null);
+            facebook.Logout(null);
+            FacebookSdk.FriendsJoined = 9;
+            facebook.CheckInviteSuccess(null);
+            Assert.Equal(4, facebook.AcceptedInviteCount);
+            facebook.ResetInviteData();
+            Assert.Equal(0, facebook.AcceptedInviteCount);
         }
     }
 }
