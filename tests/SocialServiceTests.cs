@@ -73,6 +73,8 @@ namespace IXNETEC.Tests
             Assert.Equal(2, rank);
             social.GetCurrentUserRank(null, r => rank = r);
             Assert.Equal(1, rank);
+            social.GetCurrentUserRank("board_missing", r => rank = r);
+            Assert.Equal(0, rank);
         }
 
         [Fact]

@@ -189,8 +189,8 @@ namespace IXNETEC.Views
             if (count > ElementList.Count) {
                 count = ElementList.Count;
             }
-            // With no elements this divides by zero; the float result is NaN.
-            ImageInviteBar.fillAmount = (float)count / ElementList.Count;
+            // With no elements the bar stays empty.
+            ImageInviteBar.fillAmount = ElementList.Count == 0 ? 0f : (float)count / ElementList.Count;
             TextInvitedCount.text = string.Format("{0}/{1}", count, ElementList.Count);
         }
 

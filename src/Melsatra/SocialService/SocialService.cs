@@ -176,7 +176,7 @@ namespace Melsatra.SocialService
         {
             GooglePlayManager.ActionLeaderboardsLoaded -= OnLeaderBoardsLoaded;
 
-            // Rank stays 0 when loading fails.
+            // Rank stays 0 when loading fails or the board is not among the loaded ones.
             int rank = 0;
             if (result.IsSucceeded)
             {
@@ -185,11 +185,13 @@ namespace Melsatra.SocialService
                     if (GooglePlayManager.Instance.GetLeaderBoard(_currentLeaderboard) == null)
                     {
                         Debug.Log("Leader boards loaded" + _currentLeaderboard + " not found in leader boards list");
-                        return;
                     }
-                    var board = GooglePlayManager.Instance.GetLeaderBoard(_currentLeaderboard);
-                    var score = board.GetCurrentPlayerScore(GPBoardTimeSpan.ALL_TIME, GPCollectionType.GLOBAL);
-                    rank = score.Rank;
+                    else
+                    {
+                        var board = GooglePlayManager.Instance.GetLeaderBoard(_currentLeaderboard);
+                        var score = board.GetCurrentPlayerScore(GPBoardTimeSpan.ALL_TIME, GPCollectionType.GLOBAL);
+                        rank = score.Rank;
+                    }
                 }
                 else
                 {
