@@ -41,7 +41,6 @@ namespace IXNETEC.Services
 		
 		public void LogProgression()
 		{
-			var stat = UserService.UserStats;
 			// The six fields are passed by reference, so UserService may overwrite them with the
 			// updated values.
 			UserService.UpdatePlayerInvestmentValue( ref _bondValue, ref _artifactValue, ref _stockValue, ref _jpbondValue, ref _jpartifactValue, ref _jpstockValue);

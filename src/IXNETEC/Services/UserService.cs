@@ -187,11 +187,6 @@ namespace IXNETEC.Services
 			return list;
 		}
 
-		public DB.UserStats UserStats
-		{
-			get { return Connection.Table<DB.UserStats>().FirstOrDefault(); }
-		}
-
 		public Dictionary<string, float> GetAchievementProgress()
 		{
 			Dictionary<string, float> progress = new Dictionary<string, float>();
