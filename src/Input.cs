@@ -1,5 +1,0 @@
-using UnityEngine;
-
-#if UNITY_EDITOR
-using UnityEditor;
-#endif
