@@ -89,7 +89,7 @@ namespace IXNETEC.Views
             } else
             {
                 CurrencyContainer.SetActive(true);
-                TextRewardCurrency.text = Converters.ShortenNumberText((long)_userFacebookInvite.FacebookInvite.RewardAmount);
+                TextRewardCurrency.text = Converters.ShortenNumberText(_userFacebookInvite.FacebookInvite.RewardAmount);
                 if (_userFacebookInvite.FacebookInvite.RewardType == FacebookInviteRewardType.Coin) {
                     ImageRewardCurrency.sprite = ViewManager.UIAtlas.GetSprite(UserService.GetCoinIconName(0));
                     TextRewardCurrency.color = new Color32(255, 241, 90, 255);
