@@ -41,9 +41,9 @@ namespace IXNETEC.Views {
             if (_cb != null) {
                 // The callback is cleared before it is invoked, so it fires at most once even if
                 // both buttons are tapped or it reopens this panel.
-                System.Action<bool> cb2 = _cb;
+                System.Action<bool> cb = _cb;
                 _cb = null;
-                cb2(yes);
+                cb(yes);
             }
         }
     }
